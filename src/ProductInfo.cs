@@ -23,14 +23,14 @@ namespace Taldeto.DeskSetup
         public const string InstallButton = "Install Trade Copier";
 
         public const string FeatureOneName = "Trade Copier";
-        public const string FeatureOneDetail = "Tools â†’ Taldeto Trade Copier";
+        public const string FeatureOneDetail = "Tools → Taldeto Trade Copier";
         public const string FeatureTwoName = "License Manager";
         public const string FeatureTwoDetail = "Included. Paste the key once.";
         public const string FeatureThreeName = "Your key";
         public const string FeatureThreeDetail = "Turns the Copier on for this PC.";
 
         public const string DoneStep1 = "Open NinjaTrader.";
-        public const string DoneStep2 = "Control Center â†’ Tools â†’ Taldeto Trade Copier.";
+        public const string DoneStep2 = "Control Center → Tools → Taldeto Trade Copier.";
         public const string DoneStep3 = "Arm a leader when you are ready.";
         public const string DoneFilesLine = "Trade Copier and License Manager are in place.";
 

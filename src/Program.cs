@@ -16,9 +16,14 @@ namespace Taldeto.DeskSetup
             // folder and report path follow it.
             if (args != null && args.Length > 0 && args[0] == "--stage")
                 return Stage(args);
+            ShowWindow();
+            return 0;
+        }
+
+        static void ShowWindow()
+        {
             var app = new System.Windows.Application();
             app.Run(new SetupWindow());
-            return 0;
         }
 
         static int Stage(string[] args)
