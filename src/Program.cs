@@ -1,9 +1,5 @@
 using System;
-using System.CodeDom.Compiler;
 using System.IO;
-using System.IO.Compression;
-using System.Reflection;
-using Microsoft.CSharp;
 
 namespace Taldeto.DeskSetup
 {
